@@ -53,6 +53,7 @@ internal static class Module
     /// SuppressUnmanagedCodeSecurity skips the per-call security stack walk. MessageBoxW is the
     /// wide-character Win32 message box.
     /// </summary>
+    [DllImport("user32.dll")]
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern unsafe int MessageBoxW(HWND__* hWnd, ushort* text, ushort* caption, uint type);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
