@@ -259,17 +259,17 @@ internal static class Module
     /// rather than by value.
     /// </summary>
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ListSetSize(ao* list, int size);
+    public static extern unsafe int ListSetSize(IntList* list, int size);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void InitApp();
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern unsafe void OnFrameRender(IDirect3DDevice9* device, double time, float elapsedTime, void* userContext);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ListRemoveAt(ao* list, int index);
+    public static extern unsafe int ListRemoveAt(IntList* list, int index);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ListAdd(ao* list, int* item);
+    public static extern unsafe int ListAdd(IntList* list, int* item);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void ListRemoveAll(ao* list);
+    public static extern unsafe void ListRemoveAll(IntList* list);
     /// <summary>
     /// Classic Win32 entry signature. previousInstance is always null on Win32, and commandLine is
     /// a narrow ANSI string without the program name.

@@ -162,6 +162,9 @@ internal struct CLight
 {
 }
 
-internal struct ao
+/// <summary>
+/// The list of ints that the List functions in Module size, add to and remove from.
+/// </summary>
+internal struct IntList
 {
 }
