@@ -362,7 +362,7 @@ internal static class Module
     [SpecialName]
     public static unsafe D3DXFLOAT16* CopyFloat16(D3DXFLOAT16* target, D3DXFLOAT16* source)
     {
-        *((ushort*)target) = *((ushort*)source);
+        target->value = source->value;
         // Returning target lets copies chain the way assignments do.
         return target;
     }
