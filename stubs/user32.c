@@ -18,7 +18,7 @@ struct button
 };
 
 /// <summary>
-/// The button sets that the low four bits of the type name, from MB_OK (0) to MB_RETRYCANCEL (5),
+/// The button sets that the low four bits of the type select, from MB_OK (0) to MB_RETRYCANCEL (5),
 /// each ended by a button with no name; the first one is the default.
 /// </summary>
 static const struct button button_sets[6][4] =
